@@ -8,8 +8,8 @@ public class LineFixedWaypoint : Waypoint
     public override void LinkEntity(GameObject entity)
     {
         var tween = entity.AddComponent<TweenPosition>();
-        tween.from = (Vector3)Data.position;
-        tween.to = (Vector3)Data.target;
+        tween.from = Data.position;
+        tween.to = Data.target;
         // PingPong slides back and forth between position and target.
         tween.style = UITweener.Style.PingPong;
         tween.duration = Data.duration;

@@ -9,8 +9,8 @@ public class LineWaypoint : Waypoint
     {
         base.Generate();
         var tween = gameObject.AddComponent<TweenPosition>();
-        tween.from = (Vector3)Data.position;
-        tween.to = (Vector3)Data.target;
+        tween.from = Data.position;
+        tween.to = Data.target;
         // PingPong returns from target to position instead of jumping back.
         tween.style = UITweener.Style.PingPong;
         tween.duration = Data.duration;
